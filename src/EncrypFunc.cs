@@ -5,6 +5,11 @@ namespace obteRel
 {
     public class EncrypFunc
     {
+        // Strings.Chr and Strings.Asc need the ANSI code page (1252), which .NET 10 has only once this provider is registered.
+        static EncrypFunc()
+        {
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        }
 
         #region ENCRYPTION
         public static string encrypter_text(string inputText)
