@@ -19,7 +19,7 @@ namespace obteRel
             string d = "";
             string s = "";
             VBMath.Randomize();
-            rn = Convert.ToInt32(Math.Round(Convert.ToSingle(VBMath.Rnd() * 50)) + 10);
+            rn = Convert.ToInt32(Math.Round(VBMath.Rnd() * 50) + 10);
             foreach (var chr in inputText)
             {
                 c = Strings.Asc(chr);
@@ -35,12 +35,12 @@ namespace obteRel
         {
             string outputText = "";
             VBMath.Randomize();
-            int rn = Convert.ToInt32(Math.Round(Convert.ToSingle(VBMath.Rnd() * 50)) + 311);
+            int rn = Convert.ToInt32(Math.Round(VBMath.Rnd() * 50) + 311);
             foreach (var number in inputText)
             {
                 outputText = outputText + (Strings.Asc(number) + rn);
             }
-            return outputText = outputText + rn;
+            return outputText + rn;
         }
         #endregion
         #region DECRYPTION
@@ -59,7 +59,7 @@ namespace obteRel
                 }
                 return outputText;
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
                 return "Error in Decryption";
             }
@@ -73,7 +73,7 @@ namespace obteRel
                 int rn = Convert.ToInt32(Strings.Right(inputText, 3));
                 foreach (var number in inputText)
                 {
-                    if ((b.Length == 3))
+                    if (b.Length == 3)
                     {
                         outputText = outputText + Strings.Chr(Convert.ToInt32(b) - rn);
                         b = "";
@@ -82,7 +82,7 @@ namespace obteRel
                 }
                 return outputText;
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
                 return "Error in Decryption";
             }
