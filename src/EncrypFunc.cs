@@ -51,9 +51,9 @@ namespace obteRel
                 string outputText = "";
                 int rn = Strings.Asc(Strings.Right(inputText, 1));
                 int c;
-                foreach (var number in inputText.Substring(0, inputText.Length - 1))
+                foreach (var chr in inputText.Substring(0, inputText.Length - 1))
                 {
-                    c = Strings.Asc(number);
+                    c = Strings.Asc(chr);
                     c = c - rn;
                     outputText = outputText + (Strings.Chr(c));
                 }
